@@ -117,4 +117,90 @@ namespace Pritatro.TALVINOR.IDAT.IDATAutoTestTrigger.IDATTaskServices {
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAutoTestTaskService/GetTaskList", ReplyAction="http://tempuri.org/IAutoTestTaskService/GetTaskListResponse")]
         System.Threading.Tasks.Task<WcfClientTaskManager> GetTaskListAsync(System.Guid clientID, int pageSize, int pageIndex);
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="CreateTaskResult", Namespace="http://schemas.datacontract.org/2004/07/Pritatro.TALVINOR.IDAT.IDATWcfServices")]
+    public partial class CreateTaskResult {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public CreateTaskResultType ResultType { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid TaskID { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="TaskInfoForTrigger", Namespace="http://schemas.datacontract.org/2004/07/Pritatro.TALVINOR.IDAT.IDATWcfServices")]
+    public partial class TaskInfoForTrigger {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid TaskID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ServerName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] ClientNames { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime CreateTime { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="IDATServerData", Namespace="http://schemas.datacontract.org/2004/07/Pritatro.TALVINOR.IDAT.IDATWcfServices")]
+    public partial class IDATServerData {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] ServerNames { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.Dictionary<System.Guid, string> Clients { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string[] CaseSuiteNames { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="WcfClientTaskManager", Namespace="http://schemas.datacontract.org/2004/07/Pritatro.TALVINOR.IDAT.IDATWcfServices")]
+    public partial class WcfClientTaskManager {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public TaskInfoForTrigger[] Tasks { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int TotalCount { get; set; }
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UploadFwWrapper", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class UploadFwWrapper {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
+        public string FileName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.IO.Stream FileByteStream;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UploadFileWrapper", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class UploadFileWrapper {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://tempuri.org/")]
+        public string FileName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.IO.Stream FileByteStream;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperName="UploadFwResult", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class UploadFwResult {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.Guid FirmwareID;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperName="FileUploadResult", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public partial class FileUploadResult {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public System.Guid FileID;
+    }
 }
